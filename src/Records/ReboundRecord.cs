@@ -1,0 +1,8 @@
+using System;
+using Volo.Abp.Domain.Entities.Auditing;
+
+namespace Zalvotia.Ics.Rebound.Records;
+
+public class ReboundRecord : CreationAuditedAggregateRoot<Guid>
+{
+}
