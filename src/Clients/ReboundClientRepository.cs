@@ -23,6 +23,6 @@ public class ReboundClientRepository : EfCoreRepository<IReboundDbContext, Rebou
 	public async Task<ReboundClient> GetAsync(string deviceNo)
 	{
         return (await GetQueryableAsync())
-            .FirstOrDefault();
+            .FirstOrDefault(x => x.DeviceNo == deviceNo);
 	}
 }

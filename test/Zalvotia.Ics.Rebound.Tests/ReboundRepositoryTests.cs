@@ -48,4 +48,17 @@ public class ReboundRepositoryTests
         Assert.IsType<ReboundClientRepository>(Get<IReboundClientRepository>(scope));
         Assert.Equal("A1", Get<ReboundDbContext>(scope).ReboundBills.Single().BillNo);
     }
+
+    [Fact]
+    public async Task Client_GetAsync_finds_the_client_by_its_device_number()
+    {
+        using var application = await StartAsync();
+        using var scope = application.ServiceProvider.CreateScope();
+        var clients = Get<IReboundClientRepository>(scope);
+        var first = await clients.InsertAsync(new ReboundClient { DeviceNo = "DEV-01" });
+        var second = await clients.InsertAsync(new ReboundClient { DeviceNo = "DEV-02" });
+        Assert.Same(first, await clients.GetAsync("DEV-01"));
+        Assert.Same(second, await clients.GetAsync("DEV-02"));
+        Assert.Null(await clients.GetAsync("DEV-99"));
+    }
 }
