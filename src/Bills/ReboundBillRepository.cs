@@ -4,6 +4,7 @@ using System.Linq;
 using System.Linq.Dynamic.Core;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
+using Volo.Abp;
 using Volo.Abp.Domain.Repositories.EntityFrameworkCore;
 using Volo.Abp.EntityFrameworkCore;
 using Zalvotia.Ics.Rebound.EntityFrameworkCore;
@@ -43,12 +44,13 @@ public class ReboundBillRepository : EfCoreRepository<IReboundDbContext, Rebound
 
     /// <summary>
     /// Sets the flag on the first bill whose number matches exactly and saves it through the
-    /// repository's UpdateAsync.
+    /// repository's UpdateAsync; throws an AbpException when no bill has the number.
     /// </summary>
     public async Task SetIdUploadedAsync(string billNo, bool IsUploaded)
 	{
         var b = (await GetQueryableAsync())
-                    .FirstOrDefault(x => x.BillNo == billNo);
+                    .FirstOrDefault(x => x.BillNo == billNo)
+                ?? throw new AbpException($"No bill has the number {billNo}.");
 
         b.IsUploaded = IsUploaded;
 	    await UpdateAsync(b);
