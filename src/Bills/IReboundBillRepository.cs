@@ -11,5 +11,5 @@ public interface IReboundBillRepository : IRepository<ReboundBill, Guid>
 
     Task<List<ReboundBill>> GetListAsync(string billNo, string projectName);
 
-    Task SetIdUploadedAsync(string billNo, bool IsUploaded);
+    Task SetIdUploadedAsync(string billNo, bool isUploaded);
 }

@@ -46,13 +46,13 @@ public class ReboundBillRepository : EfCoreRepository<IReboundDbContext, Rebound
     /// Sets the flag on the first bill whose number matches exactly and saves it through the
     /// repository's UpdateAsync; throws an AbpException when no bill has the number.
     /// </summary>
-    public async Task SetIdUploadedAsync(string billNo, bool IsUploaded)
+    public async Task SetIdUploadedAsync(string billNo, bool isUploaded)
 	{
         var b = (await GetQueryableAsync())
                     .FirstOrDefault(x => x.BillNo == billNo)
                 ?? throw new AbpException($"No bill has the number {billNo}.");
 
-        b.IsUploaded = IsUploaded;
+        b.IsUploaded = isUploaded;
 	    await UpdateAsync(b);
     }
 }
