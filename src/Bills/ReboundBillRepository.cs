@@ -48,11 +48,11 @@ public class ReboundBillRepository : EfCoreRepository<IReboundDbContext, Rebound
     /// </summary>
     public async Task SetIdUploadedAsync(string billNo, bool isUploaded)
 	{
-        var b = (await GetQueryableAsync())
+        var bill = (await GetQueryableAsync())
                     .FirstOrDefault(x => x.BillNo == billNo)
                 ?? throw new AbpException($"No bill has the number {billNo}.");
 
-        b.IsUploaded = isUploaded;
-	    await UpdateAsync(b);
+        bill.IsUploaded = isUploaded;
+	    await UpdateAsync(bill);
     }
 }
