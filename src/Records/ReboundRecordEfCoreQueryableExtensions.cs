@@ -1,5 +1,4 @@
 using System.Linq;
-using Zalvotia.Ics.Rebound.Records;
 
 namespace Zalvotia.Ics.Rebound.Records
 {
