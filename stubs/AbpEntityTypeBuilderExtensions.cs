@@ -12,7 +12,7 @@ public static class AbpEntityTypeBuilderExtensions
     {
         if (typeof(IHasCreationTime).IsAssignableFrom(b.Metadata.ClrType))
         {
-            b.Property(nameof(IHasCreationTime.CreationTime)).IsRequired().HasColumnName(nameof(IHasCreationTime.CreationTime));
+            b.Property(nameof(IHasCreationTime.CreationTime)).IsRequired();
         }
     }
 }
